@@ -61,7 +61,15 @@ namespace StreetSmart_Simple_Example
             // Replaces any earlier list, so the hide button only acts on viewers from the latest
             // query. The query is a coordinate pair in EPSG:26985, matching the options used at
             // sign-in.
-            _viewers = await _api.OpenByQuery("395647.43 135714.53", viewerOptions);
+            try
+            {
+                _viewers = await _api.OpenByQuery("395647.43 135714.53", viewerOptions);
+            }
+            catch (Exception exception)
+            {
+                // The API may refuse a query made before sign-in has finished or after it failed.
+                MessageBox.Show(exception.Message);
+            }
         }
 
         private void recordinglocations_Click(object sender, EventArgs e)
