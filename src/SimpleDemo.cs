@@ -83,9 +83,9 @@ namespace StreetSmart_Simple_Example
             foreach (var viewer in _viewers)
             {
                 // Only panorama viewers have recording locations to hide.
-                if(viewer is IPanoramaViewer)
+                if(viewer is IPanoramaViewer panoramaViewer)
                 {
-                    (viewer as IPanoramaViewer).ToggleRecordingsVisible(false);
+                    panoramaViewer.ToggleRecordingsVisible(false);
                 }
             }
         }
