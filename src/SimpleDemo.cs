@@ -39,7 +39,7 @@ namespace StreetSmart_Simple_Example
             try
             {
                 // Initialize the API.
-                await _api?.Init(options);
+                await _api.Init(options);
             }
             catch (StreetSmartLoginFailedException exception)
             {
